@@ -522,7 +522,7 @@ namespace DockSample
         {
             // Setup the dialog window options to save the file.
             savFile.Filter = ErrLogging.BuildBoxFilter();
-            savFile.FileName = setFileName(savFile.FileName + ucResults.SelectedItems[0].Text, string.Empty);
+            savFile.FileName = setFileName(ucResults.SelectedItems[0].Text, string.Empty);
 
             // User clicked ok to save the item.
             if (savFile.ShowDialog() == DialogResult.OK)
