@@ -75,6 +75,19 @@ namespace WeifenLuo.WinFormsUI.Docking
         }
 
         /// <summary>
+        /// Mono doesn't repaint a docked content's caption when its text changes: show it anew.
+        /// </summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (!TopLevel && Visible)
+            {
+                Hide();
+                Show();
+            }
+        }
+
+        /// <summary>
         /// Hide the content instead of closing it when HideOnClose is set.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
