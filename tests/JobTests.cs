@@ -13,14 +13,14 @@ using RV = DockSample.SendRVClassEventArgs.SEND_RV_TYPE;
 /// </summary>
 public class JobTests
 {
-    public static List<SendRVClassEventArgs> Sent(ThumbnailBar bar)
+    private static List<SendRVClassEventArgs> Sent(ThumbnailBar bar)
     {
         List<SendRVClassEventArgs> sent = new List<SendRVClassEventArgs>();
         bar.ValueUpdated += (sender, e) => sent.Add(e);
         return sent;
     }
 
-    public static string[] Names(ListView view)
+    private static string[] Names(ListView view)
     {
         return view.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
     }
@@ -30,6 +30,7 @@ public class JobTests
     {
         string folder = Ui.NewFolder("a.png", "b.png");
         File.WriteAllText(Path.Combine(folder, "notes.txt"), "not an image");
+        File.WriteAllText(Path.Combine(folder, "notes.png"), "not an image either");
 
         using (MainForm main = Ui.Start(folder))
         {
@@ -152,6 +153,9 @@ public class JobTests
             Assert.Same(results.Icons[1], sent.Single().getBitmap());
             Assert.Same(results.Icons[1], Ui.Field<PictureBox>(main, "picWorkspace").Image);
             Assert.Equal("b.png", Ui.Field<DockContent>(main, "workspace").Text);
+
+            Ui.DoubleClick(results);
+            Assert.Equal(new[] { RV.VIEWIMAGE, RV.OPENFILE, RV.VIEWIMAGE }, sent.Select(e => e.getType()).ToArray());
         }
     }
 

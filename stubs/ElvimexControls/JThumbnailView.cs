@@ -132,8 +132,19 @@ namespace ElvimexControls
             MemoryStream copy = new MemoryStream();
             stream.CopyTo(copy);
 
+            Image image;
+            try
+            {
+                image = Image.FromStream(copy);
+            }
+            catch (ArgumentException)
+            {
+                // Not an image after all: leave it out.
+                return;
+            }
+
             Bitmap thumb = new Bitmap(thumbNailSize, thumbNailSize);
-            using (Image image = Image.FromStream(copy))
+            using (image)
             using (Graphics g = Graphics.FromImage(thumb))
             using (Pen border = new Pen(ThumbBorderColor))
             {
