@@ -96,7 +96,7 @@ namespace DockSample
         {
             List<string> names = new List<string>();
             List<Image> icons = new List<Image>();
-            string[] files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*", SearchOption.AllDirectories) : new string[0];
+            string[] files = Directory.Exists(folder) ? Files(folder).ToArray() : new string[0];
             Array.Sort(files);
 
             for (int i = 0; i < files.Length && !StopScan; i++)
@@ -127,9 +127,30 @@ namespace DockSample
             BeginInvoke((MethodInvoker)delegate { ShowResults(names.ToArray(), icons.ToArray()); });
         }
 
+        /// <summary>
+        /// The files under the folder, subfolders included, less those in the subfolders that can't be read.
+        /// </summary>
+        private static List<string> Files(string folder)
+        {
+            List<string> files = new List<string>();
+            try
+            {
+                files.AddRange(Directory.GetFiles(folder));
+                foreach (string subfolder in Directory.GetDirectories(folder))
+                    files.AddRange(Files(subfolder));
+            }
+            catch (UnauthorizedAccessException e)
+            {
+                // Leave out what the user can't read.
+                ErrLogging.WriteLog(e, ErrLogging.LOG_LEVEL.LOG);
+            }
+            return files;
+        }
+
         private void ShowResults(string[] names, Image[] icons)
         {
             Icons = icons;
+            Items.Clear();
             LargeImageList.Images.Clear();
             for (int i = 0; i < names.Length; i++)
             {

@@ -132,8 +132,9 @@ public class JobTests
     [Fact]
     public void ScanShowsProgressThenTheImagesFound()
     {
-        string folder = Ui.NewFolder("a.png", "sub/b.png");
+        string folder = Ui.NewFolder("a.png", "sub/b.png", "locked/c.png");
         File.WriteAllText(Path.Combine(folder, "notes.txt"), "not an image");
+        Ui.chmod(Path.Combine(folder, "locked"), 0);
 
         using (MainForm main = Ui.Start(folder))
         {
@@ -142,7 +143,8 @@ public class JobTests
             List<string> progress = new List<string>();
             Ui.Find<ThumbnailResults>(bar, "ucResults").ScanCountChanged += (count, total) => progress.Add(status.Text);
 
-            ThumbnailResults results = Ui.Scan(main, folder);
+            // The subfolder that the user may not read is left out.
+            ThumbnailResults results = Ui.AsUser(() => Ui.Scan(main, folder));
 
             Assert.Equal("3 of 3" + General.ScanCountSuffix, progress.Last());
             Assert.Equal("2 Images Found", status.Text);

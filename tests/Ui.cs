@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DockSample;
@@ -81,6 +82,37 @@ static class Ui
     {
         foreach (int index in indexes)
             view.Items[index].Selected = true;
+    }
+
+    [DllImport("libc")]
+    private static extern int capget(int[] header, int[] caps);
+
+    [DllImport("libc")]
+    private static extern int capset(int[] header, int[] caps);
+
+    [DllImport("libc")]
+    public static extern int chmod(string path, int mode);
+
+    /// <summary>
+    /// Run as a user whom file permissions bind: root's override of them is dropped meanwhile, on this thread
+    /// and on the threads that it starts.
+    /// </summary>
+    public static T AsUser<T>(Func<T> run)
+    {
+        int[] header = { 0x20080522, 0 }, caps = new int[6];
+        capget(header, caps);
+        int effective = caps[0];
+        caps[0] &= ~6; // CAP_DAC_OVERRIDE, CAP_DAC_READ_SEARCH
+        capset(header, caps);
+        try
+        {
+            return run();
+        }
+        finally
+        {
+            caps[0] = effective;
+            capset(header, caps);
+        }
     }
 
     /// <summary>
