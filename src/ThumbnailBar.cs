@@ -33,7 +33,7 @@ namespace DockSample
         /// <summary>
         /// Custom thumbnail size. In pixels.
         /// </summary>
-        private int[] nVals = new int[] { 20, 40, 60, 90, 125, 150, 175, 200, 225, 250 };
+        private int[] thumbSizes = new int[] { 20, 40, 60, 90, 125, 150, 175, 200, 225, 250 };
 
         #endregion
 
@@ -676,8 +676,7 @@ namespace DockSample
         /// </summary>
         private void cmbThumbnailSize_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int val = nVals[cmbThumbnailSize.SelectedIndex];
-            jThumbnailView1.ThumbNailSize = val;
+            jThumbnailView1.ThumbNailSize = thumbSizes[cmbThumbnailSize.SelectedIndex];
             PreviewSetting.ThumbIndex = cmbThumbnailSize.SelectedIndex;
         }
 
