@@ -153,8 +153,8 @@ namespace DockSample {
             this.ucResults.Visible = false;
             this.ucResults.SelectedIndexChanged += new System.EventHandler(this.ucResults_SelectedIndexChanged);
             this.ucResults.DoubleClick += new System.EventHandler(this.ucResults_DoubleClick);
-            this.ucResults.ScanCompleted += this.callback;
-            this.ucResults.ScanCountChanged += this.CallbackCount;
+            this.ucResults.ScanCompleted += this.ucResults_ScanCompleted;
+            this.ucResults.ScanCountChanged += this.ucResults_ScanCountChanged;
             // 
             // pnlSave
             // 

@@ -395,7 +395,7 @@ namespace DockSample
         /// </summary>
         /// <param name="names">List of names scanned.</param>
         /// <param name="icons">List of icons scanned.</param>
-        private void callback(string[] names, Image[] icons)
+        private void ucResults_ScanCompleted(string[] names, Image[] icons)
         {
             // Scanning is done. Hide the buttons, progress, etc.
             prgCount.Hide();
@@ -431,7 +431,7 @@ namespace DockSample
         /// </summary>
         /// <param name="count">The current value.</param>
         /// <param name="total">The max value.</param>
-        private void CallbackCount(int count, int total)
+        private void ucResults_ScanCountChanged(int count, int total)
         {
             // Update the label with the progress of the scan.
             lblStatus.Text = count.ToString() + " of " + total.ToString() + General.ScanCountSuffix;
