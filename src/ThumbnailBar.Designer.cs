@@ -29,9 +29,9 @@ namespace DockSample {
             this.mnuShowFullSizeImage = new System.Windows.Forms.ToolStripMenuItem();
             this.toolTipThumbnailBar = new System.Windows.Forms.ToolTip(this.components);
             this.tbTab = new System.Windows.Forms.TabControl();
-            this.tab1 = new System.Windows.Forms.TabPage();
+            this.tabFolderView = new System.Windows.Forms.TabPage();
             this.jThumbnailView1 = new ElvimexControls.JThumbnailView();
-            this.tab2 = new System.Windows.Forms.TabPage();
+            this.tabScanView = new System.Windows.Forms.TabPage();
             this.ucResults = new DockSample.ThumbnailResults();
             this.pnlSave = new System.Windows.Forms.Panel();
             this.lblSize = new System.Windows.Forms.Label();
@@ -44,7 +44,7 @@ namespace DockSample {
             this.txtFolderToScan = new System.Windows.Forms.TextBox();
             this.btnScan = new System.Windows.Forms.Button();
             this.btnStopScan = new System.Windows.Forms.Button();
-            this.tab3 = new System.Windows.Forms.TabPage();
+            this.tabSettings = new System.Windows.Forms.TabPage();
             this.pnlSettings = new System.Windows.Forms.Panel();
             this.cmbThumbnailSize = new System.Windows.Forms.ComboBox();
             this.chkSelectionCheckboxes = new System.Windows.Forms.CheckBox();
@@ -57,10 +57,10 @@ namespace DockSample {
             this.dlgScanFolder = new System.Windows.Forms.FolderBrowserDialog();
             this.thumbContextMenu.SuspendLayout();
             this.tbTab.SuspendLayout();
-            this.tab1.SuspendLayout();
-            this.tab2.SuspendLayout();
+            this.tabFolderView.SuspendLayout();
+            this.tabScanView.SuspendLayout();
             this.pnlSave.SuspendLayout();
-            this.tab3.SuspendLayout();
+            this.tabSettings.SuspendLayout();
             this.pnlSettings.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -80,9 +80,9 @@ namespace DockSample {
             // 
             // tbTab
             // 
-            this.tbTab.Controls.Add(this.tab1);
-            this.tbTab.Controls.Add(this.tab2);
-            this.tbTab.Controls.Add(this.tab3);
+            this.tbTab.Controls.Add(this.tabFolderView);
+            this.tbTab.Controls.Add(this.tabScanView);
+            this.tbTab.Controls.Add(this.tabSettings);
             this.tbTab.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tbTab.Location = new System.Drawing.Point(0, 4);
             this.tbTab.Name = "tbTab";
@@ -90,16 +90,16 @@ namespace DockSample {
             this.tbTab.Size = new System.Drawing.Size(542, 359);
             this.tbTab.TabIndex = 4;
             // 
-            // tab1
+            // tabFolderView
             // 
-            this.tab1.Controls.Add(this.jThumbnailView1);
-            this.tab1.Location = new System.Drawing.Point(4, 22);
-            this.tab1.Name = "tab1";
-            this.tab1.Padding = new System.Windows.Forms.Padding(3);
-            this.tab1.Size = new System.Drawing.Size(534, 333);
-            this.tab1.TabIndex = 0;
-            this.tab1.Text = "Folder View";
-            this.tab1.UseVisualStyleBackColor = true;
+            this.tabFolderView.Controls.Add(this.jThumbnailView1);
+            this.tabFolderView.Location = new System.Drawing.Point(4, 22);
+            this.tabFolderView.Name = "tabFolderView";
+            this.tabFolderView.Padding = new System.Windows.Forms.Padding(3);
+            this.tabFolderView.Size = new System.Drawing.Size(534, 333);
+            this.tabFolderView.TabIndex = 0;
+            this.tabFolderView.Text = "Folder View";
+            this.tabFolderView.UseVisualStyleBackColor = true;
             // 
             // jThumbnailView1
             // 
@@ -121,23 +121,23 @@ namespace DockSample {
             this.jThumbnailView1.SelectedIndexChanged += new System.EventHandler(this.ViewSelectionChanged);
             this.jThumbnailView1.DoubleClick += new System.EventHandler(this.ViewOnDoubleClicked);
             // 
-            // tab2
+            // tabScanView
             // 
-            this.tab2.Controls.Add(this.ucResults);
-            this.tab2.Controls.Add(this.pnlSave);
-            this.tab2.Controls.Add(this.prgCount);
-            this.tab2.Controls.Add(this.lblStatus);
-            this.tab2.Controls.Add(this.txtFolderToScan);
-            this.tab2.Controls.Add(this.btnScan);
-            this.tab2.Controls.Add(this.btnStopScan);
-            this.tab2.Location = new System.Drawing.Point(4, 22);
-            this.tab2.Name = "tab2";
-            this.tab2.Padding = new System.Windows.Forms.Padding(3);
-            this.tab2.Size = new System.Drawing.Size(534, 333);
-            this.tab2.TabIndex = 1;
-            this.tab2.Text = "Scan View";
-            this.tab2.UseVisualStyleBackColor = true;
-            this.tab2.Resize += new System.EventHandler(this.tab2_Resize);
+            this.tabScanView.Controls.Add(this.ucResults);
+            this.tabScanView.Controls.Add(this.pnlSave);
+            this.tabScanView.Controls.Add(this.prgCount);
+            this.tabScanView.Controls.Add(this.lblStatus);
+            this.tabScanView.Controls.Add(this.txtFolderToScan);
+            this.tabScanView.Controls.Add(this.btnScan);
+            this.tabScanView.Controls.Add(this.btnStopScan);
+            this.tabScanView.Location = new System.Drawing.Point(4, 22);
+            this.tabScanView.Name = "tabScanView";
+            this.tabScanView.Padding = new System.Windows.Forms.Padding(3);
+            this.tabScanView.Size = new System.Drawing.Size(534, 333);
+            this.tabScanView.TabIndex = 1;
+            this.tabScanView.Text = "Scan View";
+            this.tabScanView.UseVisualStyleBackColor = true;
+            this.tabScanView.Resize += new System.EventHandler(this.tabScanView_Resize);
             // 
             // ucResults
             // 
@@ -267,17 +267,17 @@ namespace DockSample {
             this.btnStopScan.Visible = false;
             this.btnStopScan.Click += new System.EventHandler(this.btnStopScan_Click);
             // 
-            // tab3
+            // tabSettings
             // 
-            this.tab3.Controls.Add(this.pnlSettings);
-            this.tab3.Location = new System.Drawing.Point(4, 22);
-            this.tab3.Name = "tab3";
-            this.tab3.Padding = new System.Windows.Forms.Padding(3);
-            this.tab3.Size = new System.Drawing.Size(534, 333);
-            this.tab3.TabIndex = 2;
-            this.tab3.Text = "Settings";
-            this.tab3.UseVisualStyleBackColor = true;
-            this.tab3.Resize += new System.EventHandler(this.tab3_Resize);
+            this.tabSettings.Controls.Add(this.pnlSettings);
+            this.tabSettings.Location = new System.Drawing.Point(4, 22);
+            this.tabSettings.Name = "tabSettings";
+            this.tabSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.tabSettings.Size = new System.Drawing.Size(534, 333);
+            this.tabSettings.TabIndex = 2;
+            this.tabSettings.Text = "Settings";
+            this.tabSettings.UseVisualStyleBackColor = true;
+            this.tabSettings.Resize += new System.EventHandler(this.tabSettings_Resize);
             // 
             // pnlSettings
             // 
@@ -408,11 +408,11 @@ namespace DockSample {
             this.DockStateChanged += new System.EventHandler(this.ThumbnailBar_DockStateChanged);
             this.thumbContextMenu.ResumeLayout(false);
             this.tbTab.ResumeLayout(false);
-            this.tab1.ResumeLayout(false);
-            this.tab2.ResumeLayout(false);
-            this.tab2.PerformLayout();
+            this.tabFolderView.ResumeLayout(false);
+            this.tabScanView.ResumeLayout(false);
+            this.tabScanView.PerformLayout();
             this.pnlSave.ResumeLayout(false);
-            this.tab3.ResumeLayout(false);
+            this.tabSettings.ResumeLayout(false);
             this.pnlSettings.ResumeLayout(false);
             this.pnlSettings.PerformLayout();
             this.ResumeLayout(false);
@@ -425,8 +425,8 @@ namespace DockSample {
         private System.Windows.Forms.ToolTip toolTipThumbnailBar;
         private System.Windows.Forms.ToolStripMenuItem mnuShowFullSizeImage;
         private System.Windows.Forms.TabControl tbTab;
-        private System.Windows.Forms.TabPage tab1;
-        private System.Windows.Forms.TabPage tab2;
+        private System.Windows.Forms.TabPage tabFolderView;
+        private System.Windows.Forms.TabPage tabScanView;
         private System.Windows.Forms.TextBox txtFolderToScan;
         private System.Windows.Forms.Button btnScan;
         private System.Windows.Forms.Button btnStopScan;
@@ -438,7 +438,7 @@ namespace DockSample {
         private System.Windows.Forms.Button btnSaveSelected;
         private System.Windows.Forms.SaveFileDialog savFile;
         private System.Windows.Forms.FolderBrowserDialog dlgScanFolder;
-        private System.Windows.Forms.TabPage tab3;
+        private System.Windows.Forms.TabPage tabSettings;
         private System.Windows.Forms.Panel pnlSettings;
         private System.Windows.Forms.Label lblDisplay;
         private System.Windows.Forms.Label lblViewStyle;

@@ -299,7 +299,7 @@ namespace DockSample
         {
             // Remove the scan view tab if needed.
             if (General.FeaturePackLicensed)
-                tab2.Dispose();
+                tabScanView.Dispose();
 
             // Setup tab pages and things.
             ucResults.Dock = DockStyle.Fill;
@@ -323,13 +323,13 @@ namespace DockSample
         /// </summary>
         /// <param name="sender">The form's owner.</param>
         /// <param name="e">Blank EventArguments field.</param>
-        private void tab2_Resize(object sender, EventArgs e)
+        private void tabScanView_Resize(object sender, EventArgs e)
         {
-            btnScan.Left = tab2.Width / 2 - btnScan.Width / 2;
-            btnStopScan.Left = tab2.Width / 2 - btnStopScan.Width / 2;
-            lblStatus.Left = tab2.Width / 2 - lblStatus.Width / 2;
-            prgCount.Left = tab2.Width / 2 - prgCount.Width / 2;
-            txtFolderToScan.Left = tab2.Width / 2 - txtFolderToScan.Width / 2;
+            btnScan.Left = tabScanView.Width / 2 - btnScan.Width / 2;
+            btnStopScan.Left = tabScanView.Width / 2 - btnStopScan.Width / 2;
+            lblStatus.Left = tabScanView.Width / 2 - lblStatus.Width / 2;
+            prgCount.Left = tabScanView.Width / 2 - prgCount.Width / 2;
+            txtFolderToScan.Left = tabScanView.Width / 2 - txtFolderToScan.Width / 2;
         }
 
         /// <summary>
@@ -665,10 +665,10 @@ namespace DockSample
         /// <summary>
         /// Put the settings panel in the center when the form is resized.
         /// </summary>
-        private void tab3_Resize(object sender, EventArgs e)
+        private void tabSettings_Resize(object sender, EventArgs e)
         {
             pnlSettings.Top = 8;
-            pnlSettings.Left = tab3.Width / 2 - pnlSettings.Width / 2;
+            pnlSettings.Left = tabSettings.Width / 2 - pnlSettings.Width / 2;
         }
 
         /// <summary>
