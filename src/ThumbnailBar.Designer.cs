@@ -54,7 +54,7 @@ namespace DockSample {
             this.rbVertical = new System.Windows.Forms.RadioButton();
             this.lblDisplay = new System.Windows.Forms.Label();
             this.savFile = new System.Windows.Forms.SaveFileDialog();
-            this.dlgScanFolder = new System.Windows.Forms.FolderBrowserDialog();
+            this.dlgSaveAllFolder = new System.Windows.Forms.FolderBrowserDialog();
             this.thumbContextMenu.SuspendLayout();
             this.tbTab.SuspendLayout();
             this.tabFolderView.SuspendLayout();
@@ -437,7 +437,7 @@ namespace DockSample {
         private System.Windows.Forms.Button btnDiscard;
         private System.Windows.Forms.Button btnSaveSelected;
         private System.Windows.Forms.SaveFileDialog savFile;
-        private System.Windows.Forms.FolderBrowserDialog dlgScanFolder;
+        private System.Windows.Forms.FolderBrowserDialog dlgSaveAllFolder;
         private System.Windows.Forms.TabPage tabSettings;
         private System.Windows.Forms.Panel pnlSettings;
         private System.Windows.Forms.Label lblDisplay;

@@ -614,7 +614,7 @@ namespace DockSample
         /// </summary>
         private void btnSaveAll_Click(object sender, EventArgs e)
         {
-            if (dlgScanFolder.ShowDialog() == DialogResult.OK)
+            if (dlgSaveAllFolder.ShowDialog() == DialogResult.OK)
             {
                 // Note the number of items we're saving.
                 int total = ucResults.Items.Count;
@@ -634,7 +634,7 @@ namespace DockSample
                         // Save the item, and update progress.
                         try
                         {
-                            SaveImgToFile(ucResults.Icons[count++], setFileName(item.Text, dlgScanFolder.SelectedPath));
+                            SaveImgToFile(ucResults.Icons[count++], setFileName(item.Text, dlgSaveAllFolder.SelectedPath));
                             lblSize.Text = count + " of " + total;
                             prgSizeChange.Value = count;
                         }

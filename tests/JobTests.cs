@@ -170,7 +170,7 @@ public class JobTests
             ThumbnailBar bar = Ui.Bar(main);
             ThumbnailResults results = Ui.Scan(main, Ui.NewFolder("a.png", "sub/b.png"));
 
-            Ui.Field<FolderBrowserDialog>(bar, "dlgScanFolder").SelectedPath = target;
+            Ui.Field<FolderBrowserDialog>(bar, "dlgSaveAllFolder").SelectedPath = target;
             for (int i = 0; i < 3; i++)
             {
                 Ui.OnDialog(dialog => dialog.DialogResult = DialogResult.OK);
