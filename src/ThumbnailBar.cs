@@ -227,8 +227,6 @@ namespace DockSample
                 // String to hold the full path of the file if we're using the main thumbnail bar.
                 string sFileName = string.Empty;
 
-                Bitmap Pic = null;
-
                 // The send file type for the event handler.
                 SendRVClassEventArgs.SEND_RV_TYPE eCommand;
 
@@ -254,7 +252,7 @@ namespace DockSample
                 }
 
                 // Send the item. The Workspace will figure out what to do with it.
-                SendRVClassEventArgs ev = new SendRVClassEventArgs(sFileName, eCommand, Pic, SendRVClassEventArgs.TYPE_ARRIVED.FROM_FOLDER);
+                SendRVClassEventArgs ev = new SendRVClassEventArgs(sFileName, eCommand, null, SendRVClassEventArgs.TYPE_ARRIVED.FROM_FOLDER);
                 if (ValueUpdated != null)
                     ValueUpdated(this, ev);
             }
