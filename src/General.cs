@@ -49,7 +49,7 @@ namespace DockSample
         /// <summary>
         /// The parts of a unique file name: "Copy of x", then "Copy (2) of x" and up.
         /// </summary>
-        public const string Copy3 = "Copy of ";
+        public const string CopyOf = "Copy of ";
         public const string CopyBracket = "Copy (";
         public const string Bracket = ") of ";
 

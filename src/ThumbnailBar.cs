@@ -572,7 +572,7 @@ namespace DockSample
                         {
                             if (count == 1)
                                 // Check if there's two dupes.
-                                sFilename = General.Copy3 + fileSplitter[fileSplitter.Length - 1];
+                                sFilename = General.CopyOf + fileSplitter[fileSplitter.Length - 1];
                             else
                                 // Start the dupes at (whatever count we're on) when there's three or more dupes.
                                 sFilename = General.CopyBracket + count + General.Bracket + fileSplitter[fileSplitter.Length - 1];
