@@ -5,9 +5,9 @@ using DockSample;
 using Xunit;
 
 /// <summary>
-/// The branches and error paths that the jobs rest on.
+/// The edge cases and error paths of the Thumbnail Explorer's features.
 /// </summary>
-public class RuleTests
+public class ThumbnailExplorerEdgeCaseTests
 {
     [Fact]
     public void StopBringsTheFolderBoxBackAndTheNextScanRuns()

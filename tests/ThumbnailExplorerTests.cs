@@ -9,9 +9,9 @@ using Xunit;
 using RV = DockSample.SendRVClassEventArgs.SEND_RV_TYPE;
 
 /// <summary>
-/// One test a job, each run from the start as a user runs it.
+/// Each test starts RibbonVu as a user does and uses one feature of the Thumbnail Explorer.
 /// </summary>
-public class JobTests
+public class ThumbnailExplorerTests
 {
     private static List<SendRVClassEventArgs> Sent(ThumbnailBar bar)
     {
